@@ -8,7 +8,7 @@ using System.Runtime.Serialization;
 
 namespace GlobaleDefinitionen
 {
-    [DataContract(Namespace = "http://www.katalogdienst.example")]
+    [DataContract(Namespace = NameSpaces.WebKatalog)]
     public class AuswahlArtikel : AbbildungBasis, IAbbildung
     {
         [DataMember]

@@ -1,10 +1,11 @@
 using System;
 using System.Runtime.Serialization;
+using GlobaleDefinitionen;
 
 namespace Implementationen.WebService
 {
     [DataContract(Name = "WebServiceBild",
-        Namespace = "http://www.katalogdienst.example")]
+        Namespace = NameSpaces.WebKatalog)]
     public class WebServiceBild
     {
         [DataMember()]
