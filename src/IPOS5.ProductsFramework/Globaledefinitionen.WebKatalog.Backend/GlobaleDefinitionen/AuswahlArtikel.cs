@@ -144,8 +144,7 @@ namespace GlobaleDefinitionen
 
         protected override Dictionary<string, object> _ErmittleID()
         {
-            Dictionary<string, object> rueckgabe = new Dictionary<string, object>();
-            return rueckgabe;
+            return new Dictionary<string, object>();
 		}
 
         [IgnoreDataMember]
